@@ -38,5 +38,6 @@ public class Effector : MonoBehaviour
     {
         // Each trigger entry applies this block's effect again, with no limit on repeats.
         gameManager.EffectPlayer(effectorState);
+        onInteract.Invoke();
     }
 }

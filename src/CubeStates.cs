@@ -1,0 +1,9 @@
+public enum CubeStates
+{
+    None,
+    Solid,
+    Visible,
+    Valid,
+    Hazard,
+    Goal
+}
